@@ -4,8 +4,6 @@ using System;
 using GameData;
 using Player;
 
-namespace UnityEngine { public class Placeholder { } }
-namespace FX_EffectSystem { public class Placeholder { } }
 namespace GameData
 {
     public class ItemDataBlock

@@ -1,11 +1,8 @@
 using BepInEx;
 using BepInEx.Unity.IL2CPP;
-using FX_EffectSystem;
-using GameData;
 using Gear;
 using HarmonyLib;
 using Player;
-using UnityEngine;
 
 namespace Interference_Weapon
 {
